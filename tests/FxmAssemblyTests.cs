@@ -21,6 +21,9 @@ namespace MELSALIO.FXM.CipDatatypes.Tests
             return assembly;
         }
 
+        /// <summary>
+        /// Checks that the data bit size is the end of the highest-placed member, and 0 with no members
+        /// </summary>
         [Fact]
         public void DataBitSize_IsTheEndOfTheHighestPlacedMember()
         {
@@ -31,6 +34,9 @@ namespace MELSALIO.FXM.CipDatatypes.Tests
             Assert.Equal(0u, new FxmAssembly().DataBitSize);
         }
 
+        /// <summary>
+        /// Checks the device data start index for each combination of flags that selects a branch
+        /// </summary>
         [Theory]
         [InlineData(false, true, true, false, 4u, -1)]
         [InlineData(true, true, true, false, 4u, 34)]
@@ -52,6 +58,9 @@ namespace MELSALIO.FXM.CipDatatypes.Tests
             Assert.Equal(expected, assembly.DeviceDataStartIndex);
         }
 
+        /// <summary>
+        /// Checks which fields take part in the equality of assemblies and member definitions
+        /// </summary>
         [Fact]
         public void Equals_ComparesMembersAndDeviceIdsInOrderButNotCommentOrSignature()
         {
@@ -73,6 +82,9 @@ namespace MELSALIO.FXM.CipDatatypes.Tests
                 .Equals(new FxmAssemblyMemberDefinition("Id", "Tag", FxmCipDatatype.Int, 8, "Two")));
         }
 
+        /// <summary>
+        /// Checks that assemblies sort by instance id and follow null
+        /// </summary>
         [Fact]
         public void CompareTo_OrdersByInstanceId()
         {
@@ -84,6 +96,9 @@ namespace MELSALIO.FXM.CipDatatypes.Tests
             Assert.True(assemblies[0].CompareTo(null) > 0);
         }
 
+        /// <summary>
+        /// Checks that an assembly written to XML and read back equals the original
+        /// </summary>
         [Fact]
         public void XmlSerializer_WritesAndReadsAnAssemblyWithItsMembers()
         {
