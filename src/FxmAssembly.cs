@@ -193,16 +193,16 @@ namespace MELSALIO.FXM.CipDatatypes
                 // gives 11 + 19 + 4 = 34.
                 if (IsInputAssembly)
                 {
-                    var statusFxmSizes = HasStatusFxm ? 19 : 0;
+                    var statusFxmMemberCount = HasStatusFxm ? 19 : 0;
                     // DeviceHealthCount is cast to int, so a count above int.MaxValue would give a
                     // negative or wrapped index.
-                    return 11 + statusFxmSizes + (int)DeviceHealthCount;
+                    return 11 + statusFxmMemberCount + (int)DeviceHealthCount;
                 }
 
                 // The output offset is 15 base members plus 3 when the command FXM is present,
                 // giving 15 or 18. DeviceHealthCount is never used here.
-                var commandFxmSizes = HasCommandFxm ? 3 : 0;
-                return 15 + commandFxmSizes;
+                var commandFxmMemberCount = HasCommandFxm ? 3 : 0;
+                return 15 + commandFxmMemberCount;
             }
         }
 
