@@ -101,11 +101,10 @@ namespace MELSALIO.FXM.CipDatatypes
                 var highestBitPosition = Members.Max(assemblyMember => assemblyMember.Position);
                 // If several members share the highest position, only the first one in list order
                 // supplies the size, even if a later one is longer.
-                var currentMember = Members.FirstOrDefault(assemblyMember => assemblyMember.Position == highestBitPosition);
+                var highestMember = Members.FirstOrDefault(assemblyMember => assemblyMember.Position == highestBitPosition);
                 // The result is a uint sum; a position near uint.MaxValue plus a size would wrap
                 // around and not throw.
-                highestBitPosition += currentMember.Size;
-                return highestBitPosition;
+                return highestBitPosition + highestMember.Size;
             }
         }
 
