@@ -245,8 +245,7 @@ namespace MELSALIO.FXM.CipDatatypes
                 return false;
             }
 
-            // Each member's Equals calls Definition.Equals, so a member whose Definition is null
-            // throws here rather than returning false.
+            // Each member's Equals compares the definitions, and a null Definition equals only a null one.
             return !Members.Where((member, i) => !member.Equals(otherMembers[i])).Any();
         }
 

@@ -98,7 +98,8 @@ namespace MELSALIO.FXM.CipDatatypes
         /// </returns>
         public bool Equals(FxmAssemblyMember otherAssemblyMember) =>
             otherAssemblyMember != null && Position == otherAssemblyMember.Position && Size == otherAssemblyMember.Size &&
-                    Definition.Equals(otherAssemblyMember.Definition) && IsBitVariable == otherAssemblyMember.IsBitVariable &&
+                    (Definition?.Equals(otherAssemblyMember.Definition) ?? otherAssemblyMember.Definition == null) &&
+                    IsBitVariable == otherAssemblyMember.IsBitVariable &&
                     IsDeviceData == otherAssemblyMember.IsDeviceData && DeviceId == otherAssemblyMember.DeviceId;
     }
 }

@@ -73,11 +73,14 @@ namespace MELSALIO.FXM.CipDatatypes.Tests
             reordered.Members.Reverse();
             var otherDevice = CreateAssembly(101);
             otherDevice.DeviceIds[0] = "Device2";
+            var noDefinition = CreateAssembly(101);
+            noDefinition.Members[0].Definition = null;
 
             Assert.True(assembly.Equals(alike));
             Assert.False(assembly.Equals(reordered));
             Assert.False(assembly.Equals(otherDevice));
             Assert.False(assembly.Equals(null));
+            Assert.False(noDefinition.Equals(assembly));
             Assert.True(new FxmAssemblyMemberDefinition("Id", "Tag", FxmCipDatatype.Int, 8, "One")
                 .Equals(new FxmAssemblyMemberDefinition("Id", "Tag", FxmCipDatatype.Int, 8, "Two")));
         }
